@@ -1,0 +1,83 @@
+// Stand-in for Managed DirectX's Microsoft.DirectX.Direct3D, a renderer that can't be had here.
+// It holds only what SkyDome calls. It draws nothing: a Mesh keeps the vertex and index data
+// it is handed and gives them back from its Lock calls, so a caller can read what was built.
+using System;
+
+namespace Microsoft.DirectX.Direct3D
+{
+   public class Device
+   {
+   }
+
+   public enum MeshFlags
+   {
+      DoNotClip = 1
+   }
+
+   [Flags]
+   public enum VertexFormats
+   {
+      Position = 1,
+      Diffuse = 2
+   }
+
+   public enum LockFlags
+   {
+      None = 0
+   }
+
+   public class CustomVertex
+   {
+      public struct PositionColored
+      {
+         public float X;
+         public float Y;
+         public float Z;
+         public int Color;
+
+         public PositionColored(float x, float y, float z, int color)
+         {
+            X = x;
+            Y = y;
+            Z = z;
+            Color = color;
+         }
+      }
+   }
+
+   public class Mesh : IDisposable
+   {
+      Array vertexData;
+      Array indexData;
+
+      public Mesh(int numFaces, int numVertices, MeshFlags options, VertexFormats vertexFormat, Device device)
+      {
+      }
+
+      public void SetVertexBufferData(object data, LockFlags flags)
+      {
+         vertexData = (Array)((Array)data).Clone();
+      }
+
+      public void SetIndexBufferData(object data, LockFlags flags)
+      {
+         indexData = (Array)((Array)data).Clone();
+      }
+
+      public Array LockVertexBuffer(LockFlags flags)
+      {
+         return vertexData;
+      }
+
+      public Array LockIndexBuffer(LockFlags flags)
+      {
+         return indexData;
+      }
+
+      public void Dispose()
+      {
+         vertexData = null;
+         indexData = null;
+      }
+   }
+}
