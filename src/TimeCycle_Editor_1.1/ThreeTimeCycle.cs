@@ -106,7 +106,7 @@ namespace TimeCycle
 			for(int i=0;i<timeSections.Length;i++)
 			{
 				streamTimeCycle.Write("//////////////////////////////////////////////// " + timeSections[i].SectionName + "\r\n");
-				streamTimeCycle.Write("// // Amb     Dir          Sky top\t\t\tSky bot\t\tSunCore \t\tSunCorona   SunSz  SprSz\tSprBght Shdw LightShd  TreeShd FarClp  FogSt\tLightOnGround LowCloudsRGB TopCloudRGB BottomCloudRGB \r\n");
+				streamTimeCycle.Write("// Amb     Dir          Sky top\t\t\tSky bot\t\tSunCore \t\tSunCorona   SunSz  SprSz\tSprBght Shdw LightShd  TreeShd FarClp  FogSt\tLightOnGround LowCloudsRGB TopCloudRGB BottomCloudRGB \r\n");
 				streamTimeCycle.Write(timeSections[i].getSaveLine());
 			}
 			streamTimeCycle.Close();

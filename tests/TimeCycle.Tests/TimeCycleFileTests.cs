@@ -86,6 +86,19 @@ namespace TimeCycle.Tests
          AssertSavedAsLoaded(file, lines, saved);
       }
 
+      [Theory]
+      [InlineData(0, 40)]
+      [InlineData(1, 52)]
+      [InlineData(2, 51)]
+      public void SavingTheSavedFileAgainChangesOnlyItsDate(int gameType, int fields)
+      {
+         string first, second;
+         LoadAndSave(gameType, TwoSections(fields, -1), out first);
+         LoadAndSave(gameType, File.ReadAllLines(first), out second);
+
+         Assert.Equal(File.ReadAllLines(first).Skip(1), File.ReadAllLines(second).Skip(1));
+      }
+
       [Fact]
       public void ReaderSkipsSlashOnlyHeadersKeepsBlankLinesAndFieldsBeforeANonNumber()
       {
