@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Drawing;
 
@@ -178,15 +179,15 @@ namespace TimeCycle
                                                      Convert.ToInt32(sections[19]),
                                                      Convert.ToInt32(sections[20]));
 
-            timeCycleData.SunSize = Convert.ToDouble(sections[21]);
-            timeCycleData.SunSpreadSize = Convert.ToDouble(sections[22]);
-            timeCycleData.SunSpreadBrightness = Convert.ToDouble(sections[23]);
-            timeCycleData.Shadow = Convert.ToDouble(sections[24]);
-            timeCycleData.LightShadow = Convert.ToDouble(sections[25]);
-            timeCycleData.PoleShadow = Convert.ToDouble(sections[26]);
-            timeCycleData.FarClip = Convert.ToDouble(sections[27]);
-            timeCycleData.FogStrength = Convert.ToDouble(sections[28]);
-            timeCycleData.LightOnGround = Convert.ToDouble(sections[29]);
+            timeCycleData.SunSize = Convert.ToDouble(sections[21], CultureInfo.InvariantCulture);
+            timeCycleData.SunSpreadSize = Convert.ToDouble(sections[22], CultureInfo.InvariantCulture);
+            timeCycleData.SunSpreadBrightness = Convert.ToDouble(sections[23], CultureInfo.InvariantCulture);
+            timeCycleData.Shadow = Convert.ToDouble(sections[24], CultureInfo.InvariantCulture);
+            timeCycleData.LightShadow = Convert.ToDouble(sections[25], CultureInfo.InvariantCulture);
+            timeCycleData.PoleShadow = Convert.ToDouble(sections[26], CultureInfo.InvariantCulture);
+            timeCycleData.FarClip = Convert.ToDouble(sections[27], CultureInfo.InvariantCulture);
+            timeCycleData.FogStrength = Convert.ToDouble(sections[28], CultureInfo.InvariantCulture);
+            timeCycleData.LightOnGround = Convert.ToDouble(sections[29], CultureInfo.InvariantCulture);
 
 
             timeCycleData.LowClouds = Color.FromArgb(Convert.ToInt32(sections[30]),

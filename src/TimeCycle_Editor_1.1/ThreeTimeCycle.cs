@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace TimeCycle
@@ -124,15 +125,15 @@ namespace TimeCycle
 				timeCycleData.SkyBottom = Color.FromArgb(Convert.ToInt32(sections[9]),Convert.ToInt32(sections[10]),Convert.ToInt32(sections[11]));	// skyBottom
 				timeCycleData.SunCore = Color.FromArgb(Convert.ToInt32(sections[12]),Convert.ToInt32(sections[13]),Convert.ToInt32(sections[14]));		// sunCore
                 timeCycleData.SunCorona = Color.FromArgb(Convert.ToInt32(sections[15]),Convert.ToInt32(sections[16]),Convert.ToInt32(sections[17]));	// sunCorona
-				timeCycleData.SunSize = Convert.ToDouble(sections[18]);
-				timeCycleData.SunSpreadSize = Convert.ToDouble(sections[19]);
-				timeCycleData.SunSpreadBrightness = Convert.ToDouble(sections[20]);
-				timeCycleData.Shadow = Convert.ToDouble(sections[21]);
-				timeCycleData.LightShadow = Convert.ToDouble(sections[22]);
-				timeCycleData.PoleShadow = Convert.ToDouble(sections[23]);
-				timeCycleData.FarClip = Convert.ToDouble(sections[24]);
-				timeCycleData.FogStrength = Convert.ToDouble(sections[25]);
-				timeCycleData.LightOnGround = Convert.ToDouble(sections[26]);
+				timeCycleData.SunSize = Convert.ToDouble(sections[18], CultureInfo.InvariantCulture);
+				timeCycleData.SunSpreadSize = Convert.ToDouble(sections[19], CultureInfo.InvariantCulture);
+				timeCycleData.SunSpreadBrightness = Convert.ToDouble(sections[20], CultureInfo.InvariantCulture);
+				timeCycleData.Shadow = Convert.ToDouble(sections[21], CultureInfo.InvariantCulture);
+				timeCycleData.LightShadow = Convert.ToDouble(sections[22], CultureInfo.InvariantCulture);
+				timeCycleData.PoleShadow = Convert.ToDouble(sections[23], CultureInfo.InvariantCulture);
+				timeCycleData.FarClip = Convert.ToDouble(sections[24], CultureInfo.InvariantCulture);
+				timeCycleData.FogStrength = Convert.ToDouble(sections[25], CultureInfo.InvariantCulture);
+				timeCycleData.LightOnGround = Convert.ToDouble(sections[26], CultureInfo.InvariantCulture);
 				timeCycleData.LowClouds = Color.FromArgb(Convert.ToInt32(sections[27]),Convert.ToInt32(sections[28]),Convert.ToInt32(sections[29]));	// lowClouds
 				timeCycleData.TopClouds = Color.FromArgb(Convert.ToInt32(sections[30]),Convert.ToInt32(sections[31]),Convert.ToInt32(sections[32]));	// topClouds
 				timeCycleData.BottomClouds = Color.FromArgb(Convert.ToInt32(sections[33]),Convert.ToInt32(sections[34]),Convert.ToInt32(sections[35]));	// bottomClouds

@@ -133,7 +133,7 @@ double farClip,double fogStrength,double lightOnGround,Color lowClouds,Color top
 		}
 		private string frs(double value)
 		{
-			string newValue = value.ToString();
+			string newValue = value.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ";
 			while(newValue.Length < 7) newValue = newValue + " ";
 				return newValue;
 		}

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
+using System.Globalization;
 
 
 namespace TimeCycle
@@ -128,15 +129,15 @@ namespace TimeCycle
 				timeCycleData.SkyBottom = Color.FromArgb(Convert.ToInt32(sections[18]),Convert.ToInt32(sections[19]),Convert.ToInt32(sections[20]));	// skyBottom
 				timeCycleData.SunCore = Color.FromArgb(Convert.ToInt32(sections[21]),Convert.ToInt32(sections[22]),Convert.ToInt32(sections[23]));		// sunCore
 				timeCycleData.SunCorona = Color.FromArgb(Convert.ToInt32(sections[24]),Convert.ToInt32(sections[25]),Convert.ToInt32(sections[26]));	// sunCorona
-				timeCycleData.SunSize = Convert.ToDouble(sections[27]);
-				timeCycleData.SunSpreadSize = Convert.ToDouble(sections[28]);
-				timeCycleData.SunSpreadBrightness = Convert.ToDouble(sections[29]);
-				timeCycleData.Shadow = Convert.ToDouble(sections[30]);
-				timeCycleData.LightShadow = Convert.ToDouble(sections[31]);
-				timeCycleData.PoleShadow = Convert.ToDouble(sections[32]);
-				timeCycleData.FarClip = Convert.ToDouble(sections[33]);
-				timeCycleData.FogStrength = Convert.ToDouble(sections[34]);
-				timeCycleData.LightOnGround = Convert.ToDouble(sections[35]);
+				timeCycleData.SunSize = Convert.ToDouble(sections[27], CultureInfo.InvariantCulture);
+				timeCycleData.SunSpreadSize = Convert.ToDouble(sections[28], CultureInfo.InvariantCulture);
+				timeCycleData.SunSpreadBrightness = Convert.ToDouble(sections[29], CultureInfo.InvariantCulture);
+				timeCycleData.Shadow = Convert.ToDouble(sections[30], CultureInfo.InvariantCulture);
+				timeCycleData.LightShadow = Convert.ToDouble(sections[31], CultureInfo.InvariantCulture);
+				timeCycleData.PoleShadow = Convert.ToDouble(sections[32], CultureInfo.InvariantCulture);
+				timeCycleData.FarClip = Convert.ToDouble(sections[33], CultureInfo.InvariantCulture);
+				timeCycleData.FogStrength = Convert.ToDouble(sections[34], CultureInfo.InvariantCulture);
+				timeCycleData.LightOnGround = Convert.ToDouble(sections[35], CultureInfo.InvariantCulture);
 				timeCycleData.LowClouds = Color.FromArgb(Convert.ToInt32(sections[36]),Convert.ToInt32(sections[37]),Convert.ToInt32(sections[38]));	// lowClouds
 				timeCycleData.TopClouds = Color.FromArgb(Convert.ToInt32(sections[39]),Convert.ToInt32(sections[40]),Convert.ToInt32(sections[41]));	// topClouds
 				timeCycleData.BottomClouds = Color.FromArgb(Convert.ToInt32(sections[42]),Convert.ToInt32(sections[43]),Convert.ToInt32(sections[44]));	// bottomClouds

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 
@@ -23,6 +24,21 @@ namespace TimeCycle.Tests
          string path = Path.GetTempFileName();
          File.WriteAllText(path, string.Join("\r\n", lines) + "\r\n");
          return path;
+      }
+
+      // Runs action as on a machine whose language writes numbers with a decimal comma.
+      public static void InCommaCulture(Action action)
+      {
+         CultureInfo culture = CultureInfo.CurrentCulture;
+         CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+         try
+         {
+            action();
+         }
+         finally
+         {
+            CultureInfo.CurrentCulture = culture;
+         }
       }
 
       public static string[] Fields(string line)

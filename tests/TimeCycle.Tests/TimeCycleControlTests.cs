@@ -84,9 +84,11 @@ namespace TimeCycle.Tests
       public void ValueEditedInTheGridIsTheOneSaved()
       {
          ((TimeCycleData)grid.SelectedObject).WaterAlpha = 77;
+         ((TimeCycleData)grid.SelectedObject).SunSize = 0.0123456;
          string saved = Path.GetTempFileName();
          control.CycleFile.saveFile(saved);
 
+         Assert.Equal("0.0123456", TestFiles.DataLines(saved)[0][21]);
          Assert.Equal("77", TestFiles.DataLines(saved)[0][39]);
       }
 

@@ -99,6 +99,20 @@ namespace TimeCycle.Tests
          Assert.Equal(File.ReadAllLines(first).Skip(1), File.ReadAllLines(second).Skip(1));
       }
 
+      [Theory]
+      [InlineData(0, 40, 18)]
+      [InlineData(1, 52, 27)]
+      [InlineData(2, 51, 21)]
+      public void DecimalPointIsReadAndWrittenUnderACommaCulture(int gameType, int fields, int floatColumn)
+      {
+         string saved = null;
+         string[] lines = TwoSections(fields, floatColumn);
+         TimeCycleFile file = null;
+         TestFiles.InCommaCulture(() => file = LoadAndSave(gameType, lines, out saved));
+
+         AssertSavedAsLoaded(file, lines, saved);
+      }
+
       [Fact]
       public void ReaderSkipsSlashOnlyHeadersKeepsBlankLinesAndFieldsBeforeANonNumber()
       {
