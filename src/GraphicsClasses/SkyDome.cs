@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Globalization;
 
 using Microsoft.DirectX;
 using Microsoft.DirectX.Direct3D;
@@ -33,9 +34,9 @@ namespace TimeCycle
             vertex = line.Split(',');
 
             verts[currentLine] = new CustomVertex.PositionColored(
-                                 Convert.ToSingle(vertex[0]),
-                                 Convert.ToSingle(vertex[1]),
-                                 Convert.ToSingle(vertex[2]),
+                                 Convert.ToSingle(vertex[0], CultureInfo.InvariantCulture),
+                                 Convert.ToSingle(vertex[1], CultureInfo.InvariantCulture),
+                                 Convert.ToSingle(vertex[2], CultureInfo.InvariantCulture),
                                  0);
 
             currentLine++;
@@ -60,12 +61,14 @@ namespace TimeCycle
          if (domeMesh != null)
             domeMesh.Dispose();
 
-         domeMesh = new Mesh(98, 74, MeshFlags.DoNotClip, VertexFormats.Position | VertexFormats.Diffuse, device);
+         domeMesh = new Mesh(112, 74, MeshFlags.DoNotClip, VertexFormats.Position | VertexFormats.Diffuse, device);
 
          domeMesh.SetVertexBufferData(verts, LockFlags.None);
          domeMesh.SetIndexBufferData(indices, LockFlags.None);
          domeMesh.LockVertexBuffer(LockFlags.None);
          domeMesh.LockIndexBuffer(LockFlags.None);
+         domeMesh.UnlockVertexBuffer();
+         domeMesh.UnlockIndexBuffer();
       }
 
       public void setColors(int topColor, int bottomColor)
@@ -109,7 +112,8 @@ namespace TimeCycle
 
       public void Dispose()
       {
-         domeMesh.Dispose();
+         if (domeMesh != null)
+            domeMesh.Dispose();
          verts = null;
       }
 

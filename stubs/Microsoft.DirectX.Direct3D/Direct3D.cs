@@ -1,6 +1,7 @@
 // Stand-in for Managed DirectX's Microsoft.DirectX.Direct3D, a renderer that can't be had here.
-// It holds only what SkyDome calls. It draws nothing: a Mesh keeps the vertex and index data
-// it is handed and gives them back from its Lock calls, so a caller can read what was built.
+// It holds only what SkyDome and its host call. It draws nothing: a Mesh keeps the vertex and index
+// data it is handed and gives them back from its Lock calls, so a caller can read what was built.
+// Like a real mesh, it takes no more indices than its faces hold and can't be drawn while locked.
 using System;
 
 namespace Microsoft.DirectX.Direct3D
@@ -49,9 +50,12 @@ namespace Microsoft.DirectX.Direct3D
    {
       Array vertexData;
       Array indexData;
+      int numIndices;
+      int locks;
 
       public Mesh(int numFaces, int numVertices, MeshFlags options, VertexFormats vertexFormat, Device device)
       {
+         numIndices = numFaces * 3;
       }
 
       public void SetVertexBufferData(object data, LockFlags flags)
@@ -61,17 +65,37 @@ namespace Microsoft.DirectX.Direct3D
 
       public void SetIndexBufferData(object data, LockFlags flags)
       {
+         if (((Array)data).Length > numIndices)
+            throw new ArgumentException("More indices than the mesh's faces hold");
          indexData = (Array)((Array)data).Clone();
       }
 
       public Array LockVertexBuffer(LockFlags flags)
       {
+         locks++;
          return vertexData;
       }
 
       public Array LockIndexBuffer(LockFlags flags)
       {
+         locks++;
          return indexData;
+      }
+
+      public void UnlockVertexBuffer()
+      {
+         locks--;
+      }
+
+      public void UnlockIndexBuffer()
+      {
+         locks--;
+      }
+
+      public void DrawSubset(int attributeId)
+      {
+         if (locks != 0)
+            throw new InvalidOperationException("Mesh drawn while locked");
       }
 
       public void Dispose()
