@@ -61,7 +61,7 @@ namespace TimeCycle
          if (domeMesh != null)
             domeMesh.Dispose();
 
-         domeMesh = new Mesh(112, 74, MeshFlags.DoNotClip, VertexFormats.Position | VertexFormats.Diffuse, device);
+         domeMesh = new Mesh(112, verts.Length, MeshFlags.DoNotClip, VertexFormats.Position | VertexFormats.Diffuse, device);
 
          domeMesh.SetVertexBufferData(verts, LockFlags.None);
          domeMesh.SetIndexBufferData(indices, LockFlags.None);
@@ -76,12 +76,12 @@ namespace TimeCycle
          int ii = 0;
          for (ii = 0; ii < 59; ii++)
          {
-            verts[ii].Color = (int)topColor;
+            verts[ii].Color = topColor;
          }
 
-         for (ii = 59; ii < 74; ii++)
+         for (ii = 59; ii < verts.Length; ii++)
          {
-            verts[ii].Color = (int)bottomColor;
+            verts[ii].Color = bottomColor;
          }
          resetMesh();
       }
