@@ -19,7 +19,7 @@ namespace TimeCycle
       private string timeString = "AM";
       private Timer timer;
       private PropertyGrid propertyGrid;
-      private bool weHaveGirdFocus = true;
+      private bool weHaveGridFocus = true;
 
       // Designer controls
       private System.ComponentModel.IContainer components = null;
@@ -197,8 +197,8 @@ namespace TimeCycle
 
       public bool WeHaveGridFocus
       {
-         get { return weHaveGirdFocus; }
-         set { weHaveGirdFocus = value; }
+         get { return weHaveGridFocus; }
+         set { weHaveGridFocus = value; }
       }
       #region Control events and properties
       private void playSpeedComboBox_SelectedIndexChanged(object sender, EventArgs e)
